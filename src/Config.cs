@@ -7,7 +7,6 @@ using System.Text;
 using Emu4RemoteMonitor.Properties;
 using System.Collections.Generic;
 
-using Emu4RemoteMonitor.Resource;
 
 namespace Emu4RemoteMonitor
 {
