@@ -83,25 +83,23 @@ namespace Emu4RemoteMonitor.UI
             // lnkLanguage
             // 
             this.lnkLanguage.Image = global::Emu4RemoteMonitor.Properties.Resources.Language;
-            this.lnkLanguage.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lnkLanguage.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lnkLanguage.Location = new System.Drawing.Point(12, 288);
             this.lnkLanguage.Name = "lnkLanguage";
-            this.lnkLanguage.Size = new System.Drawing.Size(120, 24);
+            this.lnkLanguage.Size = new System.Drawing.Size(90, 24);
             this.lnkLanguage.TabIndex = 3;
             this.lnkLanguage.Text = Resource.TopForm.Language;
-            this.lnkLanguage.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lnkLanguage.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkLanguage_LinkClicked);
             // 
             // lnkVersion
             // 
             this.lnkVersion.Image = global::Emu4RemoteMonitor.Properties.Resources.Version;
-            this.lnkVersion.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lnkVersion.Location = new System.Drawing.Point(150, 288);
+            this.lnkVersion.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lnkVersion.Location = new System.Drawing.Point(120, 288);
             this.lnkVersion.Name = "lnkVersion";
-            this.lnkVersion.Size = new System.Drawing.Size(120, 24);
+            this.lnkVersion.Size = new System.Drawing.Size(90, 24);
             this.lnkVersion.TabIndex = 4;
             this.lnkVersion.Text = Resource.TopForm.Version;
-            this.lnkVersion.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lnkVersion.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkVersion_LinkClicked);
             // 
             // TopForm
