@@ -57,10 +57,11 @@ namespace Emu4RemoteMonitor.UI
         /// </summary>
         public void CloseAfterDisplayTime()
         {
-            int restMSec = this.DisplayMSec - (int)(DateTime.Now - _shownTime).TotalMilliseconds;
-            if (restMSec > 0)
+            // 画像が描かれるように、メッセージを処理しながら待つ
+            while ((DateTime.Now - _shownTime).TotalMilliseconds < this.DisplayMSec)
             {
-                Thread.Sleep(restMSec);
+                Application.DoEvents();
+                Thread.Sleep(50);
             }
             this.Close();
         }
