@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
 using System.IO;
+using System.Resources;
 using Emu4RemoteMonitor.Data;
+using Emu4RemoteMonitor.UI;
 using Emu4RemoteMonitor.Util;
 using Xunit;
 
@@ -34,6 +38,27 @@ namespace Emu4RemoteMonitor.Tests
             Assert.Equal("ja", CultureUtil.GetCultureInfo(lang).Name);
             Assert.Null(CultureUtil.GetCultureInfo(string.Empty));
             Assert.Null(CultureUtil.GetCultureInfo("no-such-language"));
+
+            // Each offered language has its own texts: the strings and a form's resources.
+            ResourceManager topForm = new ResourceManager("Emu4RemoteMonitor.Resource.TopForm", typeof(ControlMonitorForm).Assembly);
+            ComponentResourceManager monitorForm = new ComponentResourceManager(typeof(ControlMonitorForm));
+            Assert.Equal(new[] { "en", "ja", "zh-Hans" }, Config.LanguageList);
+            CultureInfo original = CultureUtil.GetUICulture();
+            try
+            {
+                foreach (string code in Config.LanguageList)
+                {
+                    CultureUtil.SetUICulture(CultureUtil.GetCultureInfo(code));
+                    string connect = topForm.GetString("Connect");
+                    string title = monitorForm.GetString("$this.Text");
+                    Assert.Equal(code == "en", connect == topForm.GetString("Connect", CultureInfo.InvariantCulture));
+                    Assert.Equal(code == "en", title == monitorForm.GetString("$this.Text", CultureInfo.InvariantCulture));
+                }
+            }
+            finally
+            {
+                CultureUtil.SetUICulture(original);
+            }
         }
 
         [Fact]
