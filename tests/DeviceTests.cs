@@ -5,6 +5,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
+using Emu4RemoteMonitor.Controls;
 using Emu4RemoteMonitor.Data;
 using Emu4RemoteMonitor.UI;
 using Emu4RemoteMonitor.Web;
@@ -120,6 +122,44 @@ namespace Emu4RemoteMonitor.Tests
             }
         }
 
+        [Fact]
+        public void MonitorWindowRestartedDuringARoundKeepsOneLoop()
+        {
+            FixedReply counter = new FixedReply(FreePort());
+            counter.ForwardTo = _es.IPAddress;
+            _servers.Add(counter);
+            ESData es = new ESData("127.0.0.1:" + counter.Port);
+            es.ModelName = _es.ModelName;
+            SynchronizationContext original = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
+            {
+                using (ControlMonitorForm form = new ControlMonitorForm(es, new RecentData()))
+                {
+                    form.Show();
+                    ((OutputMonitorGrid)form.Controls.Find("grdOutput", true)[0]).SetTerminalOutputList(new List<TerminalData>());
+
+                    // Start, stop and start again before the first control mode read has come back
+                    Button monitoring = (Button)form.Controls.Find("btnMonitoring", true)[0];
+                    monitoring.PerformClick();
+                    monitoring.PerformClick();
+                    monitoring.PerformClick();
+                    // The first loop's control mode read, then one round of the second loop on terminal 1, and no more
+                    for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(10))
+                    {
+                        Application.DoEvents();
+                        if (counter.Requests >= 1 + 4 && end > DateTime.Now.AddSeconds(1)) { end = DateTime.Now.AddSeconds(1); }
+                    }
+                    Assert.Equal(1 + 4, counter.Requests);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(original);
+            }
+        }
+
         [Theory]
         [InlineData(NetworkTypeEnum.Bnet)]
         [InlineData(NetworkTypeEnum.CCLink)]
@@ -224,12 +264,13 @@ namespace Emu4RemoteMonitor.Tests
             Assert.Equal(3, reply.Requests - requests);
         }
 
-        // Answers every request with a fixed body
+        // Answers every request with a fixed body, or with the answer of the device that it forwards to
         private sealed class FixedReply : IDisposable
         {
             private readonly HttpListener _listener = new HttpListener();
             public int Port;
             public string Body = string.Empty;
+            public string ForwardTo; // the device that answers instead of Body
             public int Requests;
 
             public FixedReply(int port)
@@ -250,7 +291,16 @@ namespace Emu4RemoteMonitor.Tests
                     {
                         HttpListenerContext context = _listener.GetContext();
                         Interlocked.Increment(ref Requests);
-                        byte[] bytes = Encoding.ASCII.GetBytes(Body);
+                        string body = Body;
+                        if (ForwardTo != null)
+                        {
+                            using (StreamReader reader = new StreamReader(context.Request.InputStream))
+                            using (WebClient client = new WebClient())
+                            {
+                                body = client.UploadString("http://" + ForwardTo + context.Request.Url.AbsolutePath, reader.ReadToEnd());
+                            }
+                        }
+                        byte[] bytes = Encoding.ASCII.GetBytes(body);
                         context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                         context.Response.Close();
                     }

@@ -93,7 +93,7 @@ namespace Emu4RemoteMonitor.Controls
             _terminalList = terminalList;
 
             grdTerminal.Rows.Clear();
-            grdTerminal.Rows.Add(terminalList.Count * OutputPointsOfTerimnal);
+            if (terminalList.Count > 0) { grdTerminal.Rows.Add(terminalList.Count * OutputPointsOfTerimnal); }
             DataGridViewRow row;
             int rowIndex = 0;
             foreach (TerminalData terminal in terminalList)

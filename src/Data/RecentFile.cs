@@ -201,7 +201,8 @@ namespace Emu4RemoteMonitor.Data
             StringBuilder result = new StringBuilder();
             result.Append(data.IPAddress);
             result.Append(Delimiter);
-            result.Append(data.ProjectName);
+            // enclosed in quotes, so that a tab or quote in the name reads back as it is
+            result.Append("\"" + data.ProjectName.Replace("\"", "\"\"") + "\"");
             result.Append(Delimiter);
             result.Append(data.BnetAddress_Main);
             result.Append(Delimiter);

@@ -243,7 +243,7 @@ namespace Emu4RemoteMonitor.UI
             this.lblMonitorResult.Text = string.Empty;
             this.grdOutput.SetTerminalOutputList(_terminalList);
 
-            await MonitorAsync();
+            await MonitorAsync(_tokenSource.Token);
         }
 
         /// <summary>
@@ -365,16 +365,16 @@ namespace Emu4RemoteMonitor.UI
         /// <summary>
         /// モニタリングを行う
         /// </summary>
-        private async Task MonitorAsync()
+        private async Task MonitorAsync(CancellationToken token)
         {
             RemoteAccess ra = new RemoteAccess();
-            while (_monitoring)
+            while (!token.IsCancellationRequested)
             {
                 this.SetFormStatus(FormStatusEnum.Communicating);
                 try
                 {
                     await Task.Run(new Action(() => { ra.ReadControlMode(_raParams); }));
-                    if (!_monitoring) { break; }
+                    if (token.IsCancellationRequested) { break; }
                     this.lblControlModeValue.Text = Config.ControlModeName.StringOf(_raParams.ControlMode);
                     this.lblControlModeValue.Refresh();
 
@@ -382,11 +382,11 @@ namespace Emu4RemoteMonitor.UI
                     {
                         _raParams.Terminal = terminal;
                         await Task.Run(new Action(() => { ra.ReadAYType(_raParams); }));
-                        if (!_monitoring) { return; }
+                        if (token.IsCancellationRequested) { return; }
                         await Task.Run(new Action(() => { ra.ReadDY(_raParams); }));
-                        if (!_monitoring) { return; }
+                        if (token.IsCancellationRequested) { return; }
                         await Task.Run(new Action(() => { ra.ReadAY(_raParams); }));
-                        if (!_monitoring) { return; }
+                        if (token.IsCancellationRequested) { return; }
                         this.grdOutput.UpdateOutputValues(terminal);
                         this.grdOutput.Refresh();
                     }
@@ -405,7 +405,7 @@ namespace Emu4RemoteMonitor.UI
                 }
                 finally
                 {
-                    if (_monitoring)
+                    if (!token.IsCancellationRequested)
                     {
                         this.SetFormStatus(FormStatusEnum.Monitoring);
                     }
@@ -414,7 +414,7 @@ namespace Emu4RemoteMonitor.UI
                 // 次の通信まで待機
                 if (_tokenSource != null)
                 {
-                    await WaitMonitorAsync(_tokenSource.Token);
+                    await WaitMonitorAsync(token);
                 }
             }
         }

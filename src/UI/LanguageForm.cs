@@ -68,7 +68,7 @@ namespace Emu4RemoteMonitor.UI
             cmbLang.ValueMember = "LangCode";
             cmbLang.DisplayMember = "LangName";
 
-            int selectedIndex = 0;
+            int selectedIndex = -1;
             for (int i = 0; i < _langList.Count; i++)
             {
                 if (_langList[i].Culture.LCID == CultureUtil.GetUICulture().LCID)
@@ -77,13 +77,12 @@ namespace Emu4RemoteMonitor.UI
                     break;
                 }
                 // 言語が同じ場合
-                if (string.Compare(_langList[i].Culture.TwoLetterISOLanguageName, CultureUtil.GetUICulture().TwoLetterISOLanguageName, true) == 0)
+                if (selectedIndex < 0 && string.Compare(_langList[i].Culture.TwoLetterISOLanguageName, CultureUtil.GetUICulture().TwoLetterISOLanguageName, true) == 0)
                 {
                     selectedIndex = i;
-                    break;
                 }
             }
-            cmbLang.SelectedIndex = selectedIndex;
+            cmbLang.SelectedIndex = Math.Max(selectedIndex, 0);
         }
 
         /// <summary>
@@ -105,8 +104,9 @@ namespace Emu4RemoteMonitor.UI
                 LanguageFile file = new LanguageFile();
                 file.Write(Config.LanguageFile.FilePath, _langList[cmbLang.SelectedIndex].LangCode);
             }
-            catch
+            catch (Exception ex)
             {
+                AppMessage.ShowError(ex);
             }
 
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
