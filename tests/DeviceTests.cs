@@ -137,6 +137,7 @@ namespace Emu4RemoteMonitor.Tests
                 using (ControlMonitorForm form = new ControlMonitorForm(es, new RecentData()))
                 {
                     form.Show();
+                    // An empty terminal list gives an empty grid
                     ((OutputMonitorGrid)form.Controls.Find("grdOutput", true)[0]).SetTerminalOutputList(new List<TerminalData>());
 
                     // Start, stop and start again before the first control mode read has come back
