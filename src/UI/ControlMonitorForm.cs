@@ -412,10 +412,7 @@ namespace Emu4RemoteMonitor.UI
                 }
 
                 // 次の通信まで待機
-                if (_tokenSource != null)
-                {
-                    await WaitMonitorAsync(token);
-                }
+                await WaitMonitorAsync(token);
             }
         }
 
