@@ -120,7 +120,7 @@ namespace Emu4RemoteMonitor.UI
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
-            this.Load += new System.EventHandler(this.ManualControlAYForm_Load);
+            this.Load += new System.EventHandler(this.ControlAYForm_Load);
             this.pnlMain.ResumeLayout(false);
             this.pnlMain.PerformLayout();
             this.ResumeLayout(false);

@@ -71,7 +71,7 @@ namespace Emu4RemoteMonitor.UI
         /// </summary>
         /// <param name="sender">送信者</param>
         /// <param name="e">イベントパラメータ</param>
-        private void ManualControlAYForm_Load(object sender, EventArgs e)
+        private void ControlAYForm_Load(object sender, EventArgs e)
         {
             this.InitForm();
         }

@@ -480,7 +480,7 @@ namespace Emu4RemoteMonitor.UI
             this.Controls.Add(this.pnlTop);
             this.Name = "ControlMonitorForm";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ControlMonitorForm_FormClosing);
-            this.Load += new System.EventHandler(this.MainForm_Load);
+            this.Load += new System.EventHandler(this.ControlMonitorForm_Load);
             this.pnlTop.ResumeLayout(false);
             this.pnlTop.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pctLock)).EndInit();

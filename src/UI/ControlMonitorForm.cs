@@ -76,7 +76,7 @@ namespace Emu4RemoteMonitor.UI
         /// <summary>
         /// フォームのロード完了時に呼ばれる
         /// </summary>
-        private void MainForm_Load(object sender, EventArgs e)
+        private void ControlMonitorForm_Load(object sender, EventArgs e)
         {
             this.InitForm();
             this.MinimumSize = new Size(this.Width, this.Height);
