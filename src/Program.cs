@@ -131,7 +131,7 @@ namespace Emu4RemoteMonitor
         // トップフォーム表示
         private static void ShowTopForm()
         {
-            SplashForm _splashForm = null;
+            SplashForm splashForm = null;
 
             bool dispClose = true;
             while (true)
@@ -141,28 +141,28 @@ namespace Emu4RemoteMonitor
                     if (dispClose)
                     {
                         // スプラッシュ画像があれば表示
-                        _splashForm = new SplashForm();
-                        if (!_splashForm.SplashImageEnable)
+                        splashForm = new SplashForm();
+                        if (!splashForm.SplashImageEnable)
                         {
                             // ない
-                            _splashForm.Dispose();
-                            _splashForm = null;
+                            splashForm.Dispose();
+                            splashForm = null;
                         }
                         else
                         {
                             // ある
-                            _splashForm.DisplayMSec = 3000; // スプラッシュ画面表示時間(ミリ秒)
-                            _splashForm.Show(); // 非同期表示
-                            _splashForm.Refresh();
+                            splashForm.DisplayMSec = 3000; // スプラッシュ画面表示時間(ミリ秒)
+                            splashForm.Show(); // 非同期表示
+                            splashForm.Refresh();
                         }
 
                         dispClose = false;
                     }
 
                     // スプラッシュを閉じる
-                    if (_splashForm != null)
+                    if (splashForm != null)
                     {
-                        _splashForm.CloseAfterDisplayTime();
+                        splashForm.CloseAfterDisplayTime();
                     }
 
                     // フォーム表示
