@@ -368,7 +368,7 @@ namespace Emu4RemoteMonitor
                 }
             }
 
-            public static string CommandServisePath = "ecoVM/ecoVMServlet";
+            public static string CommandServicePath = "ecoVM/ecoVMServlet";
             public static string HttpReqContentType = "application/x-www-form-urlencoded";
             public static int JniTimeout10Msec = 1000;
             public static int ModbusConnectTimeout10Msec = 500;

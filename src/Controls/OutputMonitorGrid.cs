@@ -9,7 +9,7 @@ namespace Emu4RemoteMonitor.Controls
     public partial class OutputMonitorGrid : UserControl
     {
         // 1ターミナルあたりの出力レジスタ数
-        static int OutputPointsOfTerimnal = 4;
+        static int OutputPointsOfTerminal = 4;
 
         List<TerminalData> _terminalList;
 
@@ -93,7 +93,7 @@ namespace Emu4RemoteMonitor.Controls
             _terminalList = terminalList;
 
             grdTerminal.Rows.Clear();
-            if (terminalList.Count > 0) { grdTerminal.Rows.Add(terminalList.Count * OutputPointsOfTerimnal); }
+            if (terminalList.Count > 0) { grdTerminal.Rows.Add(terminalList.Count * OutputPointsOfTerminal); }
             DataGridViewRow row;
             int rowIndex = 0;
             foreach (TerminalData terminal in terminalList)
@@ -142,28 +142,28 @@ namespace Emu4RemoteMonitor.Controls
             }
 
             // 行インデックスはターミナル毎に1行目のインデックスを計算
-            terminalBaseRowIndex *= OutputPointsOfTerimnal;
+            terminalBaseRowIndex *= OutputPointsOfTerminal;
 
             // ターミナル最後の行インデックスがグリッドの行数を超える
-            if ((terminalBaseRowIndex + OutputPointsOfTerimnal - 1) > (grdTerminal.Rows.Count - 1))
+            if ((terminalBaseRowIndex + OutputPointsOfTerminal - 1) > (grdTerminal.Rows.Count - 1))
             {
                 // グリッド表示を更新する前にターミナルリストの状態が変更された
                 return;
             }
 
-            int RowIndex = terminalBaseRowIndex;
+            int rowIndex = terminalBaseRowIndex;
 
             // 個別データを更新
-            UpdateContactOutputValue(RowIndex, terminal.DY1Value);
-            RowIndex++;
+            UpdateContactOutputValue(rowIndex, terminal.DY1Value);
+            rowIndex++;
 
-            UpdateContactOutputValue(RowIndex, terminal.DY2Value);
-            RowIndex++;
+            UpdateContactOutputValue(rowIndex, terminal.DY2Value);
+            rowIndex++;
 
-            UpdateContactOutputValue(RowIndex, terminal.DY3Value);
-            RowIndex++;
+            UpdateContactOutputValue(rowIndex, terminal.DY3Value);
+            rowIndex++;
 
-            var targetCell = grdTerminal.Rows[RowIndex].Cells[(int)GridColumnEnum.OutputValue];
+            var targetCell = grdTerminal.Rows[rowIndex].Cells[(int)GridColumnEnum.OutputValue];
             targetCell.Value = string.Format("{0}{1}", terminal.AYValue, Config.AYTypeName.UnitOf(terminal.AYType));
             targetCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 
@@ -206,7 +206,7 @@ namespace Emu4RemoteMonitor.Controls
                     return;
                 }
 
-                if (((e.RowIndex + 1) % OutputPointsOfTerimnal) == 0)
+                if (((e.RowIndex + 1) % OutputPointsOfTerminal) == 0)
                 {
                     // 1ターミナル最後の行 = ターミナルを囲む罫線を描画するためデフォルトの描画処理を実施
                     return;
@@ -235,10 +235,10 @@ namespace Emu4RemoteMonitor.Controls
                 // 手動制御カラム
                 if (((DataGridViewEnabledButtonCell)grdTerminal.Rows[e.RowIndex].Cells[e.ColumnIndex]).Enabled)
                 {
-                    int terminalIndex = e.RowIndex / OutputPointsOfTerimnal;
-                    int outputPointlIndex = e.RowIndex % OutputPointsOfTerimnal;
+                    int terminalIndex = e.RowIndex / OutputPointsOfTerminal;
+                    int outputPointIndex = e.RowIndex % OutputPointsOfTerminal;
                     var outputPoint = OutputPointEnum.Unknown;
-                    switch (outputPointlIndex)
+                    switch (outputPointIndex)
                     {
                         case 0:
                             outputPoint = OutputPointEnum.DY1;

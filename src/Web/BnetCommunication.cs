@@ -114,11 +114,11 @@ namespace Emu4RemoteMonitor.Web
         /// <param name="unitNo">ユニットNo</param>
         /// <param name="mainAddress">メイン局アドレス</param>
         /// <param name="subAddress">サブ局アドレス</param>
-        /// <param name="contolMode">モード値</param>
+        /// <param name="controlMode">モード値</param>
         /// <returns>取得に成功したか</returns>
-        public bool ReadControlMode(int unitNo, int mainAddress, int subAddress, out string contolMode)
+        public bool ReadControlMode(int unitNo, int mainAddress, int subAddress, out string controlMode)
         {
-            contolMode = string.Empty;
+            controlMode = string.Empty;
 
             string sendData = string.Format("{0}01{1}{2}", BnetCommand.CntMonitor,
                                                            BnetCommand.CntMonitorGroup.ControlMode,
@@ -132,7 +132,7 @@ namespace Emu4RemoteMonitor.Web
             }
 
             int modeValue = ConvertUtil.HexStringToInt(receiveData, 16, 2);
-            contolMode = modeValue.ToString();
+            controlMode = modeValue.ToString();
 
             return true;
         }

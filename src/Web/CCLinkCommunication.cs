@@ -66,9 +66,9 @@ namespace Emu4RemoteMonitor.Web
             return true;
         }
 
-        public bool ReadControlMode(int unitNo, int stationNo, out string contolMode)
+        public bool ReadControlMode(int unitNo, int stationNo, out string controlMode)
         {
-            contolMode = string.Empty;
+            controlMode = string.Empty;
 
             string data = string.Format("{0}{1}{2}{3}", ControlUnit_UnitNo, CCLinkCommand.DataMonitor, CCLinkCommand.DataMonitorGroup.ControlMode, CCLinkCommand.DataMonitorChannel.ControlMode);
             string receiveData;
@@ -77,7 +77,7 @@ namespace Emu4RemoteMonitor.Web
                 return false;
             }
             int mode = ConvertUtil.HexStringToInt(receiveData, 8, 2);
-            contolMode = mode.ToString();
+            controlMode = mode.ToString();
             return true;
         }
         #endregion

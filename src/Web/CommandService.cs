@@ -40,7 +40,7 @@ namespace Emu4RemoteMonitor.Web
         /// </summary>
         private string CommandServiceUrl
         {
-            get { return string.Format("http://{0}/{1}", IPAddress, Config.Http.CommandServisePath); }
+            get { return string.Format("http://{0}/{1}", IPAddress, Config.Http.CommandServicePath); }
         }
 
         /// <summary>

@@ -92,9 +92,9 @@ namespace Emu4RemoteMonitor.Web
 			return true;
 		}
 
-		public bool ReadControlMode(string modbusIPAddress, int portNo, int modbusAddress, out string contolMode)
+		public bool ReadControlMode(string modbusIPAddress, int portNo, int modbusAddress, out string controlMode)
 		{
-			contolMode = string.Empty;
+			controlMode = string.Empty;
 
 			string data = ToSendDataForRead(modbusAddress, ModbusCommand.Address.ControlMode, ModbusCommand.RegisterCount.ControlMode);
 			string receiveData;
@@ -104,7 +104,7 @@ namespace Emu4RemoteMonitor.Web
 				return false;
 			}
 			int mode = DataFromReceiveData(receiveData);
-			contolMode = mode.ToString();
+			controlMode = mode.ToString();
 			return true;
 		}
 

@@ -1,5 +1,5 @@
 // Stand-in for the ES device, which can't be had here. It serves POST /AppInformation and the command
-// service (Config.Http.CommandServisePath) on 127.0.0.1, and keeps for each B/NET, CC-Link and Modbus
+// service (Config.Http.CommandServicePath) on 127.0.0.1, and keeps for each B/NET, CC-Link and Modbus
 // station the control mode and, per terminal, the DY1-DY3 bits, the AY type and the AY value: a write
 // changes that state and a read reports it, in the frame layouts that the program's Web classes write.
 using System;
@@ -111,7 +111,7 @@ namespace EsDevice
                 form[item[0]] = (item.Length > 1) ? Uri.UnescapeDataString(item[1]) : string.Empty;
             }
             string status;
-            if (path != "/" + Config.Http.CommandServisePath || !form.TryGetValue("STATUS", out status))
+            if (path != "/" + Config.Http.CommandServicePath || !form.TryGetValue("STATUS", out status))
             {
                 return UnknownCommand;
             }
