@@ -65,10 +65,10 @@ namespace Emu4RemoteMonitor.Controls
                 System.Reflection.BindingFlags.SetProperty | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic,
                 null, grdTerminal, new object[] { true });
 
-            grdTerminal.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            grdTerminal.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            grdTerminal.Columns[2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            grdTerminal.Columns[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            grdTerminal.Columns[(int)GridColumnEnum.TerminalID].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            grdTerminal.Columns[(int)GridColumnEnum.OutputPoint].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            grdTerminal.Columns[(int)GridColumnEnum.OutputValue].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            grdTerminal.Columns[(int)GridColumnEnum.ManualControl].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 
         /// <summary>
