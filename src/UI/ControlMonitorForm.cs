@@ -373,7 +373,7 @@ namespace Emu4RemoteMonitor.UI
                 this.SetFormStatus(FormStatusEnum.Communicating);
                 try
                 {
-                    await Task.Run(new Action(() => { ra.ReadControlMode(_raParams); }));
+                    await Task.Run(() => { ra.ReadControlMode(_raParams); });
                     if (token.IsCancellationRequested) { break; }
                     this.lblControlModeValue.Text = Config.ControlModeName.StringOf(_raParams.ControlMode);
                     this.lblControlModeValue.Refresh();
@@ -381,11 +381,11 @@ namespace Emu4RemoteMonitor.UI
                     foreach (TerminalData terminal in _terminalList)
                     {
                         _raParams.Terminal = terminal;
-                        await Task.Run(new Action(() => { ra.ReadAYType(_raParams); }));
+                        await Task.Run(() => { ra.ReadAYType(_raParams); });
                         if (token.IsCancellationRequested) { return; }
-                        await Task.Run(new Action(() => { ra.ReadDY(_raParams); }));
+                        await Task.Run(() => { ra.ReadDY(_raParams); });
                         if (token.IsCancellationRequested) { return; }
-                        await Task.Run(new Action(() => { ra.ReadAY(_raParams); }));
+                        await Task.Run(() => { ra.ReadAY(_raParams); });
                         if (token.IsCancellationRequested) { return; }
                         this.grdOutput.UpdateOutputValues(terminal);
                         this.grdOutput.Refresh();

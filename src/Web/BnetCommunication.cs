@@ -39,10 +39,9 @@ namespace Emu4RemoteMonitor.Web
             }
 
             int dyValue = ConvertUtil.HexStringToInt(receiveData, 12, 2);
-            int bitValue;
-            dy1Value = ((bitValue = (dyValue & 0x01)) != 0) ? "1" : "0";
-            dy2Value = ((bitValue = (dyValue & 0x02)) != 0) ? "1" : "0";
-            dy3Value = ((bitValue = (dyValue & 0x04)) != 0) ? "1" : "0";
+            dy1Value = ((dyValue & 0x01) != 0) ? "1" : "0";
+            dy2Value = ((dyValue & 0x02) != 0) ? "1" : "0";
+            dy3Value = ((dyValue & 0x04) != 0) ? "1" : "0";
 
             return true;
         }

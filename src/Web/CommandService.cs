@@ -144,9 +144,7 @@ namespace Emu4RemoteMonitor.Web
             string response = GetWebResponse(url, postData, Config.Http.RetryCount);
 
             string[] lines = response.Split(new string[] { "\r\n" }, StringSplitOptions.None);
-            string[] data = null;
-            
-            data = lines[0].Split(new char[] { '=' });
+            string[] data = lines[0].Split(new char[] { '=' });
             if (data.Length > 1)
             {
                 modelName = data[1];
@@ -212,7 +210,7 @@ namespace Emu4RemoteMonitor.Web
             string response = GetWebResponse(url, sendData, Config.Http.RetryCount);
 
             // 送受信結果確認
-            bool resultSendReceive = CheckResponse(response);
+            CheckResponse(response);
 
             if (_responseErrorCode == ((int)(ResponseErrorCodeEnum.PasswordMissmatch)).ToString())
             {
@@ -316,8 +314,7 @@ namespace Emu4RemoteMonitor.Web
             postData.AppendFormat("&TXDATA={0}", sendData);
             string sendPostData = postData.ToString();
 
-            string response = string.Empty;
-            response = GetWebResponse(url, sendPostData, Config.Http.RetryCount);
+            string response = GetWebResponse(url, sendPostData, Config.Http.RetryCount);
 
             // 送受信結果確認
             result = CheckResponse_CCLink(response);
@@ -353,8 +350,7 @@ namespace Emu4RemoteMonitor.Web
             postData.AppendFormat("&TXDATA={0}", sendData);
             string sendPostData = postData.ToString();
 
-            string response = string.Empty;
-            response = GetWebResponse(url, sendPostData, Config.Http.RetryCount);
+            string response = GetWebResponse(url, sendPostData, Config.Http.RetryCount);
 
             // 送受信結果確認
             result = CheckResponse_Modbus(response);
